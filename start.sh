@@ -3,7 +3,7 @@
 # the InterBase stand-in. The servers run on in the background; their pids are in run/.
 set -e
 cd "$(dirname "$0")"
-command -v fastcgi-mono-server4 >/dev/null && command -v nginx >/dev/null ||
+which mcs fastcgi-mono-server4 nginx >/dev/null ||
     { apt-get update -qq; DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel mono-fastcgi-server4 nginx-light; }
 dotnet build src
 stubs/interbase/start.sh
@@ -12,5 +12,9 @@ nohup fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:9000
 echo $! > run/fastcgi.pid
 nginx -p "$PWD" -c nginx.conf
 page=http://127.0.0.1:8080/Master/WebForm1.aspx
-until curl -s -o /dev/null "$page"; do sleep 1; done
+# The first request compiles the page; until fastcgi-mono-server4 listens, nginx answers 502.
+for try in $(seq 120); do
+    curl -s -o /dev/null -w '%{http_code}' "$page" | grep -Eqv '^(000|502)$' && break
+    sleep 1
+done
 echo "The master page: $page"
