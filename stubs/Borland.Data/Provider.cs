@@ -16,10 +16,10 @@ public class BdpConnection
     public string ConnectionOptions { get; set; }
     public string ConnectionString { get; set; }
 
-    // The keys assembly, vendorclient and provider name the Windows client and are not Firebird's.
     internal FbConnection Connection => connection ??= new FbConnection(MapConnectionString(ConnectionString));
 
-    internal static string MapConnectionString(string connectionString)
+    // The keys assembly, vendorclient and provider name the Windows client and are not Firebird's.
+    private static string MapConnectionString(string connectionString)
     {
         var bdp = new DbConnectionStringBuilder { ConnectionString = connectionString };
         return new FbConnectionStringBuilder
