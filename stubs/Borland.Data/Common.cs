@@ -17,11 +17,10 @@ public class BdpParameter
 {
     public BdpParameter(string parameterName, BdpType bdpType)
     {
-        ParameterName = parameterName;
         BdpType = bdpType;
     }
 
-    // The designer's full form; only name, type and value reach the Firebird command.
+    // The designer's full form; the Firebird command binds by position, so only type and value reach it.
     public BdpParameter(string parameterName, BdpType bdpType, BdpType bdpSubType, int size, ParameterDirection direction,
         bool isNullable, byte precision, byte scale, int maxPrecision, string sourceColumn, DataRowVersion sourceVersion, object value)
         : this(parameterName, bdpType)
@@ -29,7 +28,6 @@ public class BdpParameter
         Value = value;
     }
 
-    public string ParameterName { get; }
     public BdpType BdpType { get; }
     public object Value { get; set; }
 }
