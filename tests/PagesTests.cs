@@ -40,13 +40,17 @@ public class PagesTests : IClassFixture<TradeRows>
     [Fact]
     public async Task DetailsPageAnswersANonNumericOrMissingNumberWithAnErrorPage()
     {
-        foreach (var query in new[] { "?NaklID=abc", "" })
+        long? attachments = null;
+        foreach (var query in new[] { "?NaklID=abc", "", "?NaklID=abc" })
         {
             var response = await Client.GetAsync("Details/WebForm2.aspx" + query);
 
             Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
             Assert.DoesNotContain("<td>BNAME</td>", await response.Content.ReadAsStringAsync());
+            attachments ??= TradeRows.Attachments();
         }
+        // A failed request closes its connection, so the next one reuses it from the pool.
+        Assert.Equal(attachments, TradeRows.Attachments());
     }
 
     private static string[][] Rows(string page) =>

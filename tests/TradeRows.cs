@@ -40,6 +40,15 @@ public sealed class TradeRows : IDisposable
         }
     }
 
+    /// <summary>The database's open user connections.</summary>
+    public static long Attachments()
+    {
+        using var connection = new FbConnection(ConnectionString);
+        connection.Open();
+        using var command = new FbCommand("SELECT COUNT(*) FROM MON$ATTACHMENTS WHERE MON$SYSTEM_FLAG = 0", connection);
+        return (long)command.ExecuteScalar();
+    }
+
     private static void Insert(string into, params object[][] rows)
     {
         foreach (var row in rows)

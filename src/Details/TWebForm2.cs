@@ -59,9 +59,15 @@ public class TWebForm2 : System.Web.UI.Page
         // The reader streams into the grid, so the connection must stay open until DataBind has
         // finished.
         BdpConnection1.Open();
-        DataGrid1.DataSource = BdpCommand1.ExecuteReader();
-        DataGrid1.DataBind();
-        BdpConnection1.Close();
+        try
+        {
+            DataGrid1.DataSource = BdpCommand1.ExecuteReader();
+            DataGrid1.DataBind();
+        }
+        finally
+        {
+            BdpConnection1.Close();
+        }
     }
 
     protected override void OnInit(System.EventArgs e)
