@@ -41,13 +41,7 @@ public sealed class TradeRows : IDisposable
     }
 
     /// <summary>The database's open user connections.</summary>
-    public static long Attachments()
-    {
-        using var connection = new FbConnection(ConnectionString);
-        connection.Open();
-        using var command = new FbCommand("SELECT COUNT(*) FROM MON$ATTACHMENTS WHERE MON$SYSTEM_FLAG = 0", connection);
-        return (long)command.ExecuteScalar();
-    }
+    public static long Attachments() => (long)Execute("SELECT COUNT(*) FROM MON$ATTACHMENTS WHERE MON$SYSTEM_FLAG = 0");
 
     private static void Insert(string into, params object[][] rows)
     {
@@ -57,7 +51,7 @@ public sealed class TradeRows : IDisposable
         }
     }
 
-    private static void Execute(string sql, params object[] values)
+    private static object Execute(string sql, params object[] values)
     {
         using var connection = new FbConnection(ConnectionString);
         connection.Open();
@@ -66,6 +60,6 @@ public sealed class TradeRows : IDisposable
         {
             command.Parameters.Add(new FbParameter { Value = value });
         }
-        command.ExecuteNonQuery();
+        return command.ExecuteScalar();
     }
 }
