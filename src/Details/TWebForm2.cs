@@ -52,7 +52,7 @@ public class TWebForm2 : System.Web.UI.Page
         // here.
         Label1.Text = "Книги по накладной №" + Server.HtmlEncode(Request.QueryString[0]);
         BdpCommand1.CommandText = "SELECT BNAME, BAUTHOR, BPublish, MQUAN, MPRICE FROM MOVES, BOOKS WHERE MBOOK=BOOKID and NAKLID=?";
-        BdpCommand1.ParameterCount = ((short)(1));
+        BdpCommand1.ParameterCount = 1;
         // The query string text is passed as an Int32 parameter, so a non-numeric value fails at
         // execution rather than reaching the SQL text.
         BdpCommand1.Parameters.Add("NAKLID", BdpType.Int32).Value = Request.QueryString[0];
