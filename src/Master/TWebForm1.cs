@@ -197,7 +197,7 @@ public class TWebForm1 : System.Web.UI.Page
     {
         // Binding runs through the DataSource and member set on the grid markup, with the adapter
         // already active.
-        if (!(IsPostBack))
+        if (!IsPostBack)
         {
             // Only the first GET binds; postbacks rely on the grid's view state to redisplay rows
             // without re-reading the database.
